@@ -148,7 +148,6 @@ namespace ScrollBoxControl
         public void AfterEffectChoosesWhereTheTextRestsAfterTheLastPass(ScrollBoxControl.enAfterEffect effect)
         {
             mBox.Width = 300;
-            mBox.ScrollSpeed = ScrollBoxControl.SpeedValue.VeryFast;
             mBox.AfterEffect = effect;
             StartPasses(1);
             Assert.True(PumpUntil(() => !mBox.ScrollEnabled));
