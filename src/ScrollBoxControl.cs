@@ -168,14 +168,20 @@ namespace ScrollBoxControl
 
                     PictureBox1.Visible = false;
                     // A 1x1 bitmap gives a Graphics just for measuring; the real bitmap is then
-                    // sized to the rounded text size, e.g. 120.4 x 12.6 becomes 120 x 13.
+                    // sized to the rounded text size, e.g. 120.4 x 12.6 becomes 120 x 13, and at
+                    // least 1 x 1, as an empty text measures 0 x 0.
                     myBitmap = new Bitmap(1, 1);
                     g = Graphics.FromImage(myBitmap);
                     myFont = new Font(mFont.FontFamily, mFont.Size, mFont.Style);
                     SizeF s = g.MeasureString(mScrollText, myFont);
-                    myBitmap = new Bitmap((int)Math.Round(s.Width), (int)Math.Round(s.Height));
+                    g.Dispose();
+                    myBitmap.Dispose();
+                    myBitmap = new Bitmap(Math.Max(1, (int)Math.Round(s.Width)), Math.Max(1, (int)Math.Round(s.Height)));
                     g = Graphics.FromImage(myBitmap);
                     g.DrawString(mScrollText, myFont, myBrush, 0f, 0f);
+                    g.Dispose();
+                    myBrush.Dispose();
+                    myFont.Dispose();
                     var withBlock = PictureBox1;
                     withBlock.Width = myBitmap.Width;
                     withBlock.Height = myBitmap.Height;
@@ -184,6 +190,7 @@ namespace ScrollBoxControl
                     // Centres vertically, e.g. panel height 34 and picture height 26 give Top = 0
                     // + 17 - 13 = 4.
                     withBlock.Top = (int)Math.Round(Panel1.Top + Panel1.Height / 2d - PictureBox1.Height / 2d);
+                    withBlock.Image?.Dispose();
                     withBlock.Image = myBitmap;
                     withBlock.Visible = true;
 
