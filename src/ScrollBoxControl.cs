@@ -115,7 +115,7 @@ namespace ScrollBoxControl
                 mSpeedValue = value;
                 // The enum value is used directly as the timer interval in milliseconds, so
                 // VeryFast ticks every 1 ms and VerySlow every 40 ms.
-                Timer1.Interval = (int)(long)mSpeedValue;
+                Timer1.Interval = (int)mSpeedValue;
             }
         }
 
