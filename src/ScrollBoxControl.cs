@@ -182,17 +182,16 @@ namespace ScrollBoxControl
                     g.Dispose();
                     myBrush.Dispose();
                     myFont.Dispose();
-                    var withBlock = PictureBox1;
-                    withBlock.Width = myBitmap.Width;
-                    withBlock.Height = myBitmap.Height;
+                    PictureBox1.Width = myBitmap.Width;
+                    PictureBox1.Height = myBitmap.Height;
                     // The text starts just past the right edge and enters from the right.
-                    withBlock.Left = Panel1.Width;
+                    PictureBox1.Left = Panel1.Width;
                     // Centres vertically, e.g. panel height 34 and picture height 26 give Top = 0
                     // + 17 - 13 = 4.
-                    withBlock.Top = (int)Math.Round(Panel1.Top + Panel1.Height / 2d - PictureBox1.Height / 2d);
-                    withBlock.Image?.Dispose();
-                    withBlock.Image = myBitmap;
-                    withBlock.Visible = true;
+                    PictureBox1.Top = (int)Math.Round(Panel1.Top + Panel1.Height / 2d - PictureBox1.Height / 2d);
+                    PictureBox1.Image?.Dispose();
+                    PictureBox1.Image = myBitmap;
+                    PictureBox1.Visible = true;
 
                     Timer1.Enabled = true;
                 }
@@ -238,14 +237,13 @@ namespace ScrollBoxControl
 
         private void Timer1_Tick(object sender, System.EventArgs e)
         {
-            var withBlock = PictureBox1;
             // Nothing happens until the whole image has left past the panel's left edge.
-            if (withBlock.Right < Panel1.Left) // 左へ消えたら
+            if (PictureBox1.Right < Panel1.Left) // 左へ消えたら
             {
                 // A Times of 0 means scrolling repeats without end.
                 if (mTimes == 0L)
                 {
-                    withBlock.Left = Panel1.Right;
+                    PictureBox1.Left = Panel1.Right;
                 }
                 else if (mmTimes == 1L)
                 {
@@ -279,17 +277,17 @@ namespace ScrollBoxControl
                     // Each earlier pass uses up one count and starts the text again from the
                     // right.
                     mmTimes -= 1L;
-                    withBlock.Left = Panel1.Right;
+                    PictureBox1.Left = Panel1.Right;
                 }
             }
             else if (mSpeedValue == SpeedValue.VeryFast)
             {
                 // VeryFast also moves 4 px per tick instead of 2.
-                withBlock.Left -= 4;
+                PictureBox1.Left -= 4;
             }
             else
             {
-                withBlock.Left -= 2;
+                PictureBox1.Left -= 2;
             }
         }
 
