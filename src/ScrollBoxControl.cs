@@ -20,7 +20,7 @@ namespace ScrollBoxControl
         private Color mForecolor = Color.Black;
         private Font mFont;
         private long mTimes;
-        private long mmTimes;
+        private long mTimesLeft;
         private enAfterEffect mAfterEffect = enAfterEffect.非表示; // スロールが終わった後にテキストを表示しておくか
 
         // 列挙型
@@ -144,7 +144,7 @@ namespace ScrollBoxControl
                 {
                     // スクロールする際
 
-                    mmTimes = mTimes;
+                    mTimesLeft = mTimes;
 
                     // 認証したければ4510-1971と打ち込んで下さい
                     if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(mLicenseCode, "4510-1971", false) != 0 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(mScrollText, 1, 7), "[試用期間中]", false) != 0)
@@ -245,7 +245,7 @@ namespace ScrollBoxControl
                 {
                     PictureBox1.Left = Panel1.Right;
                 }
-                else if (mmTimes == 1L)
+                else if (mTimesLeft == 1L)
                 {
                     // The last pass has ended; with Times = 3 the text crosses three times before
                     // stopping here.
@@ -276,7 +276,7 @@ namespace ScrollBoxControl
                 {
                     // Each earlier pass uses up one count and starts the text again from the
                     // right.
-                    mmTimes -= 1L;
+                    mTimesLeft -= 1L;
                     PictureBox1.Left = Panel1.Right;
                 }
             }
